@@ -43,11 +43,11 @@ namespace GUILibrary.Controls.Monitoring.DigitalDisplay.Strategy
         /// </summary>
         public Bitmap DrawMinusSign()
         {
-            IList<string> text = new List<string>();
+            IList<string> segments = new List<string>();
             // "G" is the only segment name passed, so DrawCustom lights just that segment for the
             // minus sign; adding names here would light more.
-            text.Add("G");
-            return DrawCustom(text);
+            segments.Add("G");
+            return DrawCustom(segments);
         }
         #endregion
 
