@@ -35,7 +35,7 @@ namespace GUILibrary.Controls.Monitoring.DigitalDisplay.Strategy
         /// </summary>
         protected Bitmap DrawCustom(IList<string> segments)
         {
-            int t = segmentThickness, s = segmentSpaceWidth, l = 4 * segmentThickness;
+            int t = segmentThickness, s = segmentSpaceWidth, l = 4 * t;
             IDictionary<string, Rectangle> boxes = new Dictionary<string, Rectangle>
             {
                 { "A", new Rectangle(t + s, 0, l, t) },
